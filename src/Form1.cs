@@ -34,9 +34,9 @@ namespace CydeNix
             {
                 return;
             }
-            // A selected path containing a dot is treated as a file and handed to the shell. Any
-            // other path is entered as a folder.
-            if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(".") == true && fájlok.SelectedItem.ToString().Contains(":\\") == true)
+            // A selected path that is an existing file is handed to the shell. Any other path is
+            // entered as a folder.
+            if (fájlok.SelectedItem.ToString() != "" && File.Exists(fájlok.SelectedItem.ToString()) && fájlok.SelectedItem.ToString().Contains(":\\") == true)
             {
                 Process.Start(fájlok.SelectedItem.ToString());
             }
@@ -55,9 +55,9 @@ namespace CydeNix
             {
                 return;
             }
-            // The File.Exists check means a folder whose name contains a dot fails this branch and
-            // falls through to directory deletion.
-            if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(".") == true && fájlok.SelectedItem.ToString().Contains(":\\") == true && File.Exists(fájlok.SelectedItem.ToString()))
+            // The File.Exists check means a folder, even one whose name contains a dot, fails this
+            // branch and falls through to directory deletion.
+            if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(":\\") == true && File.Exists(fájlok.SelectedItem.ToString()))
             {
                 File.Delete(fájlok.SelectedItem.ToString());
                 fájlok.Items.Clear();
@@ -107,7 +107,7 @@ namespace CydeNix
             {
                 return;
             }
-            if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(".") == true && fájlok.SelectedItem.ToString().Contains(":\\") == true)
+            if (fájlok.SelectedItem.ToString() != "" && File.Exists(fájlok.SelectedItem.ToString()) && fájlok.SelectedItem.ToString().Contains(":\\") == true)
             {
                 MessageBox.Show("Utolsó hozzáférés: " + File.GetLastAccessTime(fájlok.SelectedItem.ToString()) + "\r\n" + "Létrehozás dátuma: " + File.GetCreationTime(fájlok.SelectedItem.ToString()), "Fájlinformáció");
             }

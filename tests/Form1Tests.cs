@@ -71,13 +71,14 @@ namespace CydeNix.Tests
         }
 
         [Fact]
-        public void MegnyitasEntersAFolderAndStartsADottedFile()
+        public void MegnyitasEntersAFolderAndStartsAFile()
         {
             string marker = root + "/marker";
-            File.WriteAllText(data + "\\go.sh", "#!/bin/sh\ntouch '" + marker + "'\n");
-            Process.Start("chmod", "+x '" + root + "/C:/data/go.sh'").WaitForExit();
+            File.WriteAllText(data + "\\go", "#!/bin/sh\ntouch '" + marker + "'\n");
+            Process.Start("chmod", "+x '" + root + "/C:/data/go'").WaitForExit();
+            Directory.CreateDirectory(data + "\\sub\\my.dir");
             Open(data);
-            Select("go.sh");
+            Select("go");
             Click("fájlmegnyit");
             for (int i = 0; i < 100 && !File.Exists(marker); i++)
             {
@@ -88,19 +89,28 @@ namespace CydeNix.Tests
             Select("sub");
             Click("fájlmegnyit");
             Assert.Equal(Path.Combine(data, "sub"), Path1.Text);
-            Assert.Equal(new[] { Path.Combine(Path1.Text, "b.txt") }, Items);
+            Assert.Equal(new[] { Path.Combine(Path1.Text, "my.dir"), Path.Combine(Path1.Text, "b.txt") }, Items);
+
+            List.SelectedIndex = 0;
+            Click("fájlmegnyit");
+            Assert.Equal(Path.Combine(data, "sub", "my.dir"), Path1.Text);
         }
 
         [Fact]
-        public void TorolDeletesAFileAndADottedFolderWithItsContent()
+        public void TorolDeletesFilesAndADottedFolderWithItsContent()
         {
             Directory.CreateDirectory(data + "\\my.dir");
             File.WriteAllText(data + "\\my.dir\\c.txt", "c");
+            File.WriteAllText(data + "\\c", "c");
             Open(data);
             Select("a.txt");
             Click("töröl");
             Assert.False(File.Exists(data + "\\a.txt"));
             Assert.DoesNotContain(Path.Combine(data, "a.txt"), Items);
+
+            Select("c");
+            Click("töröl");
+            Assert.False(File.Exists(data + "\\c"));
 
             Select("my.dir");
             Click("töröl");
@@ -111,12 +121,16 @@ namespace CydeNix.Tests
         [Fact]
         public void InfoTitlesFilesAndFolders()
         {
+            Directory.CreateDirectory(data + "\\my.dir");
             Open(data);
-            Assert.Equal("Fájlinformáció", InfoTitle("a.txt"));
-            Assert.Equal("Mappainformáció", InfoTitle("sub"));
+            Select("a.txt");
+            Assert.Equal("Fájlinformáció", BoxTitle("információ"));
+            Select("my.dir");
+            Assert.Equal("Mappainformáció", BoxTitle("információ"));
         }
 
-        string InfoTitle(string name)
+        // Clicks the button and returns the title of the message box it shows, or null if none.
+        string BoxTitle(string button)
         {
             string title = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -131,9 +145,8 @@ namespace CydeNix.Tests
                         box.Close();
                     }
                 };
-                Select(name);
                 timer.Start();
-                Click("információ");
+                Click(button);
             }
             return title;
         }
