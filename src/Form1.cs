@@ -24,8 +24,15 @@ namespace CydeNix
             fájlok.Items.Clear();
             // Folders are listed before files, and every item is a full path. The ":\\" tests in
             // the other handlers depend on that.
-            fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
-            fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+            try
+            {
+                fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
+                fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+            }
+            catch (Exception hiba)
+            {
+                MessageBox.Show(hiba.Message, "Hiba");
+            }
         }
 
         private void fájlmegnyit_Click(object sender, EventArgs e)
@@ -36,16 +43,23 @@ namespace CydeNix
             }
             // A selected path that is an existing file is handed to the shell. Any other path is
             // entered as a folder.
-            if (fájlok.SelectedItem.ToString() != "" && File.Exists(fájlok.SelectedItem.ToString()) && fájlok.SelectedItem.ToString().Contains(":\\") == true)
+            try
             {
-                Process.Start(fájlok.SelectedItem.ToString());
+                if (fájlok.SelectedItem.ToString() != "" && File.Exists(fájlok.SelectedItem.ToString()) && fájlok.SelectedItem.ToString().Contains(":\\") == true)
+                {
+                    Process.Start(fájlok.SelectedItem.ToString());
+                }
+                else if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(":\\") == true)
+                {
+                    textBox1.Text = fájlok.SelectedItem.ToString();
+                    fájlok.Items.Clear();
+                    fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
+                    fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+                }
             }
-            else if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(":\\") == true)
+            catch (Exception hiba)
             {
-                textBox1.Text = fájlok.SelectedItem.ToString();
-                fájlok.Items.Clear();
-                fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
-                fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+                MessageBox.Show(hiba.Message, "Hiba");
             }
         }
 
@@ -57,21 +71,28 @@ namespace CydeNix
             }
             // The File.Exists check means a folder, even one whose name contains a dot, fails this
             // branch and falls through to directory deletion.
-            if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(":\\") == true && File.Exists(fájlok.SelectedItem.ToString()))
+            try
             {
-                File.Delete(fájlok.SelectedItem.ToString());
-                fájlok.Items.Clear();
-                fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
-                fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+                if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(":\\") == true && File.Exists(fájlok.SelectedItem.ToString()))
+                {
+                    File.Delete(fájlok.SelectedItem.ToString());
+                    fájlok.Items.Clear();
+                    fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
+                    fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+                }
+                else if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(":\\") == true)
+                {
+                    // This is a recursive delete, so the folder is removed together with everything
+                    // inside it.
+                    Directory.Delete(fájlok.SelectedItem.ToString(), true);
+                    fájlok.Items.Clear();
+                    fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
+                    fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+                }
             }
-            else if (fájlok.SelectedItem.ToString() != "" && fájlok.SelectedItem.ToString().Contains(":\\") == true)
+            catch (Exception hiba)
             {
-                // This is a recursive delete, so the folder is removed together with everything
-                // inside it.
-                Directory.Delete(fájlok.SelectedItem.ToString(), true);
-                fájlok.Items.Clear();
-                fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
-                fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+                MessageBox.Show(hiba.Message, "Hiba");
             }
         }
 
@@ -79,15 +100,22 @@ namespace CydeNix
         {
             // GetParent returns null at a drive root such as C:\, so at a root this button does
             // nothing.
-            if (textBox1.Text != "" && textBox1.Text.Contains(":") == true && textBox1.Text.Contains("\\") == true && Directory.GetParent(textBox1.Text) != null)
+            try
             {
-                fájlok.Items.Clear();
-                fájlok.Items.AddRange(Directory.GetDirectories(Directory.GetParent(textBox1.Text).ToString()));
-                fájlok.Items.AddRange(Directory.GetFiles(Directory.GetParent(textBox1.Text).ToString()));
-                // The text box is updated only after listing, because each GetParent call is
-                // computed from the old text. Setting it first would list the grandparent, e.g.
-                // C:\a\b would list C:\ instead of C:\a.
-                textBox1.Text = Directory.GetParent(textBox1.Text).ToString();
+                if (textBox1.Text != "" && textBox1.Text.Contains(":") == true && textBox1.Text.Contains("\\") == true && Directory.GetParent(textBox1.Text) != null)
+                {
+                    fájlok.Items.Clear();
+                    fájlok.Items.AddRange(Directory.GetDirectories(Directory.GetParent(textBox1.Text).ToString()));
+                    fájlok.Items.AddRange(Directory.GetFiles(Directory.GetParent(textBox1.Text).ToString()));
+                    // The text box is updated only after listing, because each GetParent call is
+                    // computed from the old text. Setting it first would list the grandparent, e.g.
+                    // C:\a\b would list C:\ instead of C:\a.
+                    textBox1.Text = Directory.GetParent(textBox1.Text).ToString();
+                }
+            }
+            catch (Exception hiba)
+            {
+                MessageBox.Show(hiba.Message, "Hiba");
             }
         }
 
@@ -97,8 +125,15 @@ namespace CydeNix
             // listed directly.
             textBox1.Text = meghajtók.SelectedItem.ToString();
             fájlok.Items.Clear();
-            fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
-            fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+            try
+            {
+                fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
+                fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+            }
+            catch (Exception hiba)
+            {
+                MessageBox.Show(hiba.Message, "Hiba");
+            }
         }
 
         private void információ_Click(object sender, EventArgs e)
@@ -119,12 +154,23 @@ namespace CydeNix
 
         private void újmappa_Click(object sender, EventArgs e)
         {
+            if (textBox1.Text == "")
+            {
+                return;
+            }
             // The folder name is fixed. CreateDirectory does nothing when the path already exists,
             // so a second click adds no new folder.
-            Directory.CreateDirectory(textBox1.Text + "\\Új mappa");
-            fájlok.Items.Clear();
-            fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
-            fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+            try
+            {
+                Directory.CreateDirectory(textBox1.Text + "\\Új mappa");
+                fájlok.Items.Clear();
+                fájlok.Items.AddRange(Directory.GetDirectories(textBox1.Text));
+                fájlok.Items.AddRange(Directory.GetFiles(textBox1.Text));
+            }
+            catch (Exception hiba)
+            {
+                MessageBox.Show(hiba.Message, "Hiba");
+            }
 
         }
     }

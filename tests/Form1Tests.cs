@@ -68,6 +68,10 @@ namespace CydeNix.Tests
         {
             Open(data);
             Assert.Equal(new[] { Path.Combine(data, "sub"), Path.Combine(data, "a.txt") }, Items);
+
+            Path1.Text = data + "\\nincs";
+            Assert.Equal("Hiba", BoxTitle("megnyit"));
+            Assert.Empty(Items);
         }
 
         [Fact]
@@ -158,6 +162,9 @@ namespace CydeNix.Tests
             Click("vissza");
             Assert.Equal(root + "/C:/data", Path1.Text.Replace('\\', '/'));
             Assert.Equal(new[] { "sub", "a.txt" }, Items.Select(Path.GetFileName));
+
+            Path1.Text = data + "\\nincs\\sub";
+            Assert.Equal("Hiba", BoxTitle("vissza"));
         }
 
         [Fact]
@@ -169,6 +176,11 @@ namespace CydeNix.Tests
             Assert.Contains(Path.Combine(data, "Új mappa"), Items);
             Click("újmappa");
             Assert.Equal(2, Directory.GetDirectories(data).Length);
+
+            string[] before = Items;
+            Path1.Text = "";
+            Assert.Null(BoxTitle("újmappa"));
+            Assert.Equal(before, Items);
         }
 
         [Fact]
