@@ -98,19 +98,19 @@ namespace CydeNix
 
         private void vissza_Click(object sender, EventArgs e)
         {
-            // GetParent returns null at a drive root such as C:\, so at a root this button does
-            // nothing.
+            // Parent is null at a drive root such as C:\, so at a root this button does nothing. It
+            // ignores a trailing backslash, so C:\a\b\ goes up to C:\a.
             try
             {
-                if (textBox1.Text != "" && textBox1.Text.Contains(":") == true && textBox1.Text.Contains("\\") == true && Directory.GetParent(textBox1.Text) != null)
+                if (textBox1.Text != "" && textBox1.Text.Contains(":") == true && textBox1.Text.Contains("\\") == true && new DirectoryInfo(textBox1.Text).Parent != null)
                 {
                     fájlok.Items.Clear();
-                    fájlok.Items.AddRange(Directory.GetDirectories(Directory.GetParent(textBox1.Text).ToString()));
-                    fájlok.Items.AddRange(Directory.GetFiles(Directory.GetParent(textBox1.Text).ToString()));
-                    // The text box is updated only after listing, because each GetParent call is
-                    // computed from the old text. Setting it first would list the grandparent, e.g.
+                    fájlok.Items.AddRange(Directory.GetDirectories(new DirectoryInfo(textBox1.Text).Parent.ToString()));
+                    fájlok.Items.AddRange(Directory.GetFiles(new DirectoryInfo(textBox1.Text).Parent.ToString()));
+                    // The text box is updated only after listing, because each Parent is computed
+                    // from the old text. Setting it first would list the grandparent, e.g.
                     // C:\a\b would list C:\ instead of C:\a.
-                    textBox1.Text = Directory.GetParent(textBox1.Text).ToString();
+                    textBox1.Text = new DirectoryInfo(textBox1.Text).Parent.ToString();
                 }
             }
             catch (Exception hiba)
