@@ -35,7 +35,7 @@ namespace CydeNix.Tests
         }
 
         T Get<T>(string name) => (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        TextBox Path1 => Get<TextBox>("textBox1");
+        TextBox PathBox => Get<TextBox>("textBox1");
         ListBox List => Get<ListBox>("fájlok");
         string[] Items => List.Items.Cast<string>().ToArray();
         void Click(string button) => Get<Button>(button).PerformClick();
@@ -43,7 +43,7 @@ namespace CydeNix.Tests
 
         void Open(string folder)
         {
-            Path1.Text = folder;
+            PathBox.Text = folder;
             Click("megnyit");
         }
 
@@ -58,7 +58,7 @@ namespace CydeNix.Tests
         {
             Get<ComboBox>("meghajtók").SelectedIndex = 0;
             string drive = Environment.GetLogicalDrives()[0];
-            Assert.Equal(drive, Path1.Text);
+            Assert.Equal(drive, PathBox.Text);
             Assert.Equal(Directory.GetFileSystemEntries(drive).OrderBy(s => s), Items.OrderBy(s => s));
             Assert.Equal(Items.OrderBy(File.Exists), Items);
         }
@@ -69,7 +69,7 @@ namespace CydeNix.Tests
             Open(data);
             Assert.Equal(new[] { Path.Combine(data, "sub"), Path.Combine(data, "a.txt") }, Items);
 
-            Path1.Text = data + "\\nincs";
+            PathBox.Text = data + "\\nincs";
             Assert.Equal("Hiba", BoxTitle("megnyit"));
             Assert.Empty(Items);
         }
@@ -92,12 +92,12 @@ namespace CydeNix.Tests
 
             Select("sub");
             Click("fájlmegnyit");
-            Assert.Equal(Path.Combine(data, "sub"), Path1.Text);
-            Assert.Equal(new[] { Path.Combine(Path1.Text, "my.dir"), Path.Combine(Path1.Text, "b.txt") }, Items);
+            Assert.Equal(Path.Combine(data, "sub"), PathBox.Text);
+            Assert.Equal(new[] { Path.Combine(PathBox.Text, "my.dir"), Path.Combine(PathBox.Text, "b.txt") }, Items);
 
             List.SelectedIndex = 0;
             Click("fájlmegnyit");
-            Assert.Equal(Path.Combine(data, "sub", "my.dir"), Path1.Text);
+            Assert.Equal(Path.Combine(data, "sub", "my.dir"), PathBox.Text);
         }
 
         [Fact]
@@ -158,12 +158,12 @@ namespace CydeNix.Tests
         [Fact]
         public void VisszaGoesToTheParentFolder()
         {
-            Path1.Text = data + "\\sub";
+            PathBox.Text = data + "\\sub";
             Click("vissza");
-            Assert.Equal(root + "/C:/data", Path1.Text.Replace('\\', '/'));
+            Assert.Equal(root + "/C:/data", PathBox.Text.Replace('\\', '/'));
             Assert.Equal(new[] { "sub", "a.txt" }, Items.Select(Path.GetFileName));
 
-            Path1.Text = data + "\\nincs\\sub";
+            PathBox.Text = data + "\\nincs\\sub";
             Assert.Equal("Hiba", BoxTitle("vissza"));
         }
 
@@ -178,7 +178,7 @@ namespace CydeNix.Tests
             Assert.Equal(2, Directory.GetDirectories(data).Length);
 
             string[] before = Items;
-            Path1.Text = "";
+            PathBox.Text = "";
             Assert.Null(BoxTitle("újmappa"));
             Assert.Equal(before, Items);
         }
@@ -191,13 +191,13 @@ namespace CydeNix.Tests
             Click("fájlmegnyit");
             Click("töröl");
             Click("információ");
-            Assert.Equal(data, Path1.Text);
+            Assert.Equal(data, PathBox.Text);
             Assert.Equal(before, Items);
             Assert.True(File.Exists(data + "\\a.txt") && Directory.Exists(data + "\\sub"));
 
-            Path1.Text = "/";
+            PathBox.Text = "/";
             Click("vissza");
-            Assert.Equal("/", Path1.Text);
+            Assert.Equal("/", PathBox.Text);
             Assert.Equal(before, Items);
         }
     }
